@@ -311,5 +311,115 @@ namespace JalriVo
             }
             base.Dispose(disposing);
         }
+
+		#region 화면 구성
+		T Add<T>(Control parent, T c, string sText, int x, int y, int w, int h) where T : Control
+		{
+			c.Text = sText;
+			c.SetBounds(x, y, w, h);
+			parent.Controls.Add(c);
+			return c;
+		}
+
+		ListView AddList(Control parent, int x, int y, int w, int h, params string[] sCols)
+		{
+			ListView lv = Add(parent, new ListView { View = View.Details, FullRowSelect = true, GridLines = true }, "", x, y, w, h);
+			foreach (string s in sCols) lv.Columns.Add(s, (w - 5) / sCols.Length);
+			return lv;
+		}
+
+		private void InitializeComponent()
+		{
+			Text = "JalriVo";
+			ClientSize = new System.Drawing.Size(1000, 620);
+			groupBox1 = Add(this, new GroupBox(), "로그인", 8, 8, 300, 135);
+			label1 = Add(groupBox1, new Label(), "아이디", 10, 23, 95, 20);
+			label2 = Add(groupBox1, new Label(), "비밀번호", 10, 50, 95, 20);
+			label3 = Add(groupBox1, new Label(), "인증서 비밀번호", 10, 77, 95, 20);
+			txtUserID = Add(groupBox1, new TextBox(), "", 105, 20, 185, 21);
+			txtUserPW = Add(groupBox1, new TextBox { PasswordChar = '*' }, "", 105, 47, 185, 21);
+			txtCertPW = Add(groupBox1, new TextBox { PasswordChar = '*' }, "", 105, 74, 185, 21);
+			btnInitial = Add(groupBox1, new Button(), "초기화", 10, 101, 90, 26);
+			btnLogin = Add(groupBox1, new Button(), "로그인", 105, 101, 90, 26);
+			btnLogout = Add(groupBox1, new Button(), "로그아웃", 200, 101, 90, 26);
+			groupBox2 = Add(this, new GroupBox(), "계좌", 8, 148, 300, 150);
+			btnGetAccount = Add(groupBox2, new Button(), "계좌조회", 10, 18, 90, 26);
+			lvAcctList = AddList(groupBox2, 10, 50, 280, 90, "계좌번호", "계좌명");
+			groupBox3 = Add(this, new GroupBox(), "메시지", 8, 303, 300, 310);
+			lbMainLog = Add(groupBox3, new ListBox(), "", 10, 20, 280, 280);
+			tabPanel = Add(this, new TabControl(), "", 316, 8, 676, 605);
+			tabPage1 = Add(tabPanel, new TabPage(), "기본조회", 0, 0, 0, 0);
+			tabPage4 = Add(tabPanel, new TabPage(), "시세", 0, 0, 0, 0);
+			tabPage2 = Add(tabPanel, new TabPage(), "주문", 0, 0, 0, 0);
+			tabPage3 = Add(tabPanel, new TabPage(), "계좌정보", 0, 0, 0, 0);
+
+			label5 = Add(tabPage1, new Label(), "종목코드", 10, 13, 70, 20);
+			txtBTJongCode = Add(tabPage1, new TextBox(), "", 85, 10, 100, 21);
+			btnBTSearch = Add(tabPage1, new Button(), "조회", 190, 8, 70, 25);
+			btnBTAutoRegist = Add(tabPage1, new Button(), "실시간 등록", 265, 8, 100, 25);
+			btnBTAutoUnRegist = Add(tabPage1, new Button(), "실시간 해제", 370, 8, 100, 25);
+			string[] sCaptions = { "종목명", "현재가", "대비", "등락률", "거래량" };
+			for (int i = 0; i < sCaptions.Length; i++) Add(tabPage1, new Label(), sCaptions[i], 10, 48 + 27 * i, 70, 20);
+			txtBTJongName = Add(tabPage1, new TextBox(), "", 85, 45, 150, 21);
+			txtBTCurJuka = Add(tabPage1, new TextBox(), "", 85, 72, 150, 21);
+			txtBTDebi = Add(tabPage1, new TextBox(), "", 85, 99, 150, 21);
+			txtBTDebiRate = Add(tabPage1, new TextBox(), "", 85, 126, 150, 21);
+			txtBTVolume = Add(tabPage1, new TextBox(), "", 85, 153, 150, 21);
+			lbLog = Add(tabPage1, new ListBox(), "", 10, 185, 645, 380);
+
+			label4 = Add(tabPage4, new Label(), "종목코드", 10, 13, 70, 20);
+			txtJongCode = Add(tabPage4, new TextBox(), "", 85, 10, 100, 21);
+			btnSearch = Add(tabPage4, new Button(), "조회", 190, 8, 70, 25);
+			btnNextSearch = Add(tabPage4, new Button(), "일별 다음", 265, 8, 90, 25);
+			lblJongName = Add(tabPage4, new Label(), "", 365, 13, 250, 20);
+			lvJongInfo = AddList(tabPage4, 10, 40, 645, 45, "코드", "종목명", "현재가", "대비", "등락률", "거래량", "전일종가");
+			lvMedoHoga = AddList(tabPage4, 10, 90, 210, 120, "매도호가", "잔량");
+			lvMesuHoga = AddList(tabPage4, 10, 212, 210, 120, "매수호가", "잔량");
+			lvHogaFooter = AddList(tabPage4, 10, 334, 210, 45, "매도잔량", "매수잔량");
+			lvConTick = AddList(tabPage4, 228, 90, 427, 289, "시간", "체결가", "대비", "체결량", "거래량");
+			lvDaily = AddList(tabPage4, 10, 385, 645, 185, "일자", "시가", "고가", "저가", "종가", "거래량");
+
+			cbOrdAccount = Add(tabPage2, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "", 10, 10, 130, 21);
+			lblOrdAcctName = Add(tabPage2, new Label(), "", 145, 13, 90, 20);
+			Add(tabPage2, new Label(), "비밀번호", 240, 13, 60, 20);
+			txtOrdAcctPwd = Add(tabPage2, new TextBox { PasswordChar = '*' }, "", 300, 10, 80, 21);
+			label12 = Add(tabPage2, new Label(), "종목코드", 10, 41, 70, 20);
+			txtOrdJongCode = Add(tabPage2, new TextBox(), "", 85, 38, 100, 21);
+			btnOrdSearch = Add(tabPage2, new Button(), "조회", 190, 36, 70, 25);
+			lblOrdJongName = Add(tabPage2, new Label(), "", 265, 41, 250, 20);
+			lvOrdJongInfo = AddList(tabPage2, 10, 66, 645, 45, "코드", "종목명", "현재가", "대비", "등락률", "거래량", "전일종가");
+			tabMesuMedo = Add(tabPage2, new TabControl(), "", 10, 118, 330, 185);
+			tabPage5 = Add(tabMesuMedo, new TabPage(), "매수", 0, 0, 0, 0);
+			tabPage6 = Add(tabMesuMedo, new TabPage(), "매도", 0, 0, 0, 0);
+			grpBoxOrder = Add(tabPage5, new GroupBox(), "주문", 5, 5, 310, 145);
+			label14 = Add(grpBoxOrder, new Label(), "주문유형", 10, 23, 65, 20);
+			label15 = Add(grpBoxOrder, new Label(), "가격", 10, 50, 65, 20);
+			label16 = Add(grpBoxOrder, new Label(), "수량", 10, 77, 65, 20);
+			label17 = Add(grpBoxOrder, new Label(), "총액", 10, 104, 65, 20);
+			cbOrdType = Add(grpBoxOrder, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "", 80, 20, 120, 21);
+			cbOrdType.Items.AddRange(new object[] { "지정가", "시장가" });
+			cbOrdType.SelectedIndex = 0;
+			nudOrdPrice = Add(grpBoxOrder, new NumericUpDown { Maximum = 100000000 }, "", 80, 47, 120, 21);
+			nudOrdQty = Add(grpBoxOrder, new NumericUpDown { Minimum = 1, Maximum = 1000000 }, "", 80, 74, 120, 21);
+			lblOrdTotPrice = Add(grpBoxOrder, new Label(), "0", 80, 104, 120, 20);
+			btnOrder = Add(grpBoxOrder, new Button(), "주문", 210, 100, 90, 26);
+			btnOrdSearchMiChegyul = Add(tabPage2, new Button(), "미체결조회", 350, 140, 100, 25);
+			lblOrdCnt1 = Add(tabPage2, new Label(), "", 460, 145, 150, 20);
+			btnOrdSearchChegyul = Add(tabPage2, new Button(), "체결조회", 350, 175, 100, 25);
+			lvOrdMiChegyul = AddList(tabPage2, 10, 310, 645, 125, "주문번호", "시간", "코드", "종목명", "구분", "유형", "가격", "수량");
+			lvOrdChegyul = AddList(tabPage2, 10, 440, 645, 125, "주문번호", "시간", "코드", "종목명", "구분", "가격", "수량");
+
+			cbAcctAccount = Add(tabPage3, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "", 10, 10, 130, 21);
+			lblAcctName = Add(tabPage3, new Label(), "", 145, 13, 90, 20);
+			Add(tabPage3, new Label(), "비밀번호", 240, 13, 60, 20);
+			textBox1 = Add(tabPage3, new TextBox { PasswordChar = '*' }, "", 300, 10, 80, 21);
+			dateTimePicker = Add(tabPage3, new DateTimePicker { Format = DateTimePickerFormat.Short }, "", 390, 10, 120, 21);
+			btnAcctSearch = Add(tabPage3, new Button(), "조회", 520, 8, 70, 25);
+			lvAcctInfo1 = AddList(tabPage3, 10, 40, 645, 45, "예수금", "매입금액", "평가금액", "평가손익", "수익률");
+			lvAcctInfo2 = AddList(tabPage3, 10, 90, 645, 180, "코드", "종목명", "수량", "평균가", "현재가", "손익");
+			lvAcctInfo3 = AddList(tabPage3, 10, 275, 645, 235, "주문번호", "시간", "코드", "종목명", "구분", "가격", "수량");
+			lvAcctInfo4 = AddList(tabPage3, 10, 515, 645, 45, "매수금액", "매도금액");
+		}
+		#endregion 화면 구성
 	}
 }
