@@ -19,7 +19,7 @@ namespace JalriVo
 			btnLogin.Click += (s, e) =>
 			{
 				Label lblEmpty = txtUserID.Text == "" ? label1 : txtUserPW.Text == "" ? label2 : txtCertPW.Text == "" ? label3 : null;
-				lbMainLog.Items.Add(lblEmpty != null ? lblEmpty.Text + "을(를) 입력하세요" : "로그인: " + m_iYuantaAPI.Login(txtUserID.Text, txtUserPW.Text, txtCertPW.Text));
+				lbMainLog.Items.Add(lblEmpty != null ? lblEmpty.Text + "를 입력하세요" : "로그인: " + m_iYuantaAPI.Login(txtUserID.Text, txtUserPW.Text, txtCertPW.Text));
 			};
 			btnLogout.Click += (s, e) => lbMainLog.Items.Add("로그아웃: " + m_iYuantaAPI.Logout());
 			btnGetAccount.Click += (s, e) =>

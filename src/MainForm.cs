@@ -399,7 +399,7 @@ namespace JalriVo
 			cbOrdType = Add(grpBoxOrder, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "", 80, 20, 120, 21);
 			cbOrdType.Items.AddRange(new object[] { "지정가", "시장가" });
 			cbOrdType.SelectedIndex = 0;
-			nudOrdPrice = Add(grpBoxOrder, new NumericUpDown { Maximum = 100000000 }, "", 80, 47, 120, 21);
+			nudOrdPrice = Add(grpBoxOrder, new NumericUpDown { Maximum = 100000000 }, "0", 80, 47, 120, 21);
 			nudOrdQty = Add(grpBoxOrder, new NumericUpDown { Minimum = 1, Maximum = 1000000 }, "", 80, 74, 120, 21);
 			lblOrdTotPrice = Add(grpBoxOrder, new Label(), "0", 80, 104, 120, 20);
 			btnOrder = Add(grpBoxOrder, new Button(), "주문", 210, 100, 90, 26);

@@ -51,7 +51,7 @@ namespace JalriVo.Tests
 			Assert.Equal(2, f.cbAcctAccount.Items.Count);
 			f.txtCertPW.Text = "";
 			Click(f.btnLogin);
-			Assert.Equal("인증서 비밀번호을(를) 입력하세요", LastLog(f.lbMainLog));
+			Assert.Equal("인증서 비밀번호를 입력하세요", LastLog(f.lbMainLog));
 			Click(f.btnLogout);
 			Click(f.btnGetAccount);
 			Assert.Empty(f.lvAcctList.Items);
