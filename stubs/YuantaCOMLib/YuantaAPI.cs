@@ -84,7 +84,7 @@ namespace YuantaCOMLib
 				: s == null && (!bAcct || trCode == "ORDER") ? "종목코드가 없습니다: " + a[bAcct ? 2 : 0] : null;
 			string sData = null, sNext = "";
 			var fills = m_orders.Where(o => o[10] != "");
-			var mine = fills.Where(o => o[8] == a[0]).ToList();
+			var mine = fills.Where(o => o[8] == a[0]);
 			if (sErr == null) switch (trCode)
 			{
 				case "JONG": sData = Jong(s); break;
