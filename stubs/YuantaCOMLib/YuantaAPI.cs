@@ -107,8 +107,11 @@ namespace YuantaCOMLib
 					m_orders.Add(new[] { (m_orders.Count + 1).ToString(), DateTime.Now.ToString("HHmmss"), s[1], s[2], a[3], a[4],
 						bFill ? s[4] : a[5], a[6], a[0], DateTime.Now.ToString("yyyyMMdd"), bFill ? s[5] : "" });
 					sData = m_orders.Count.ToString();
-					string sJong = Jong(s);
-					if (bFill && m_auto.Contains(s[1])) Post(() => m_events.OnReceiveRealData(s[1], sJong));
+					if (bFill && m_auto.Contains(s[1]))
+					{
+						string sJong = Jong(s);
+						Post(() => m_events.OnReceiveRealData(s[1], sJong));
+					}
 					break;
 				case "MICHEGYUL": sData = Join(m_orders.Where(o => o[8] == a[0] && o[10] == "").Select(o => string.Join("|", o.Take(8)))); break;
 				case "CHEGYUL":
