@@ -251,7 +251,7 @@ namespace JalriVo
         /// </summary>
         public System.Windows.Forms.DateTimePicker dateTimePicker;
         public System.Windows.Forms.Button btnAcctSearch;
-        public System.Windows.Forms.TextBox textBox1;
+        public System.Windows.Forms.TextBox txtAcctPwd;
         public System.Windows.Forms.Label lblAcctName;
         public System.Windows.Forms.ComboBox cbAcctAccount;
         public System.Windows.Forms.ListView lvAcctInfo1;
@@ -412,7 +412,7 @@ namespace JalriVo
 			cbAcctAccount = Add(tabPage3, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "", 10, 10, 130, 21);
 			lblAcctName = Add(tabPage3, new Label(), "", 145, 13, 90, 20);
 			Add(tabPage3, new Label(), "비밀번호", 240, 13, 60, 20);
-			textBox1 = Add(tabPage3, new TextBox { PasswordChar = '*' }, "", 300, 10, 80, 21);
+			txtAcctPwd = Add(tabPage3, new TextBox { PasswordChar = '*' }, "", 300, 10, 80, 21);
 			dateTimePicker = Add(tabPage3, new DateTimePicker { Format = DateTimePickerFormat.Short }, "", 390, 10, 120, 21);
 			btnAcctSearch = Add(tabPage3, new Button(), "조회", 520, 8, 70, 25);
 			lvAcctInfo1 = AddList(tabPage3, 10, 40, 645, 45, "예수금", "매입금액", "평가금액", "평가손익", "수익률");

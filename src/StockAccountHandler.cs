@@ -14,8 +14,8 @@ namespace JalriVo
 			m_form = form;
 			form.btnAcctSearch.Click += (s, e) =>
 			{
-				if (form.textBox1.Text == "") { form.lbMainLog.Items.Add("계좌 비밀번호를 입력하세요"); return; }
-				string sAccount = form.cbAcctAccount.Text + "|" + form.textBox1.Text;
+				if (form.txtAcctPwd.Text == "") { form.lbMainLog.Items.Add("계좌 비밀번호를 입력하세요"); return; }
+				string sAccount = form.cbAcctAccount.Text + "|" + form.txtAcctPwd.Text;
 				m_nBalanceReqId = api.Request("BALANCE", sAccount, "");
 				m_nChegyulReqId = api.Request("CHEGYUL", sAccount + "|" + form.dateTimePicker.Value.ToString("yyyyMMdd"), "");
 			};

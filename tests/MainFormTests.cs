@@ -151,7 +151,7 @@ namespace JalriVo.Tests
 			Order(f, "005930", 0, 72000, 10);
 			Order(f, "000660", 0, 120000, 1);
 			f.tabPanel.SelectedTab = f.tabPage3;
-			f.textBox1.Text = "1234";
+			f.txtAcctPwd.Text = "1234";
 			Click(f.btnAcctSearch);
 			Assert.Equal("9160000", f.lvAcctInfo1.Items[0].Text);
 			Assert.Equal("10", f.lvAcctInfo2.Items[0].SubItems[2].Text);
