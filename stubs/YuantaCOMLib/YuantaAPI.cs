@@ -102,10 +102,11 @@ namespace YuantaCOMLib
 					break;
 				case "ORDER":
 					long nPrice = N(s[4]), nOrd = N(a[5]);
+					DateTime dtNow = DateTime.Now;
 					bool bFill = a[4] == "1" || (a[3] == "0" ? nOrd >= nPrice : nOrd <= nPrice);
 					if (bFill) { s[4] = (a[4] == "1" ? nPrice : nOrd).ToString(); s[5] = (N(s[5]) + N(a[6])).ToString(); }
-					m_orders.Add(new[] { (m_orders.Count + 1).ToString(), DateTime.Now.ToString("HHmmss"), s[1], s[2], a[3], a[4],
-						bFill ? s[4] : a[5], a[6], a[0], DateTime.Now.ToString("yyyyMMdd"), bFill ? s[5] : "" });
+					m_orders.Add(new[] { (m_orders.Count + 1).ToString(), dtNow.ToString("HHmmss"), s[1], s[2], a[3], a[4],
+						bFill ? s[4] : a[5], a[6], a[0], dtNow.ToString("yyyyMMdd"), bFill ? s[5] : "" });
 					sData = m_orders.Count.ToString();
 					if (bFill && m_auto.Contains(s[1]))
 					{
